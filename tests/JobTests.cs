@@ -20,11 +20,10 @@ public class JobTests : Play {
         Start();
         foreach (var (name, shrink) in new[] { ("bitcoin", 0.3f), ("Shop2", 0.5f), ("Exchange2", 0.5f), ("Settings", 0.5f) }) {
             Transform transform = scene.Find(name).transform;
-            transform.localScale = new Vector3(2, 2, 2);
             scene.Find(name).SendMessage("OnMouseDown");
-            Assert.Equal(new Vector3(2 - shrink, 2 - shrink, 2), transform.localScale);
+            Assert.Equal(new Vector3(1 - shrink, 1 - shrink, 1), transform.localScale);
             scene.Release(scene.Find(name));
-            Assert.Equal(new Vector3(2, 2, 2), transform.localScale);
+            Assert.Equal(new Vector3(1, 1, 1), transform.localScale);
         }
     }
 
@@ -64,6 +63,7 @@ public class JobTests : Play {
     public void Job6_CardsInTheirSlots() {
         string[] places = { "(-1.1, -1.05, 19)", "(0, -1.05, 19)", "(1.1, -1.05, 19)", "(2.2, -1.05, 19)",
             "(-1.1, -2.15, 19)", "(0, -2.15, 19)", "(1.1, -2.15, 19)", "(2.2, -2.15, 19)" };
+        string[] kinds = { "gtx1060", "gtx1080", "asic", "new_card" };
         for (int kind = 0; kind < 4; kind++) {
             Start(Slots("1." + (kind + 1)));
             Assert.Equal(places.Select(place => kinds[kind] + " " + place), Cards());
@@ -85,10 +85,11 @@ public class JobTests : Play {
         string[] backgrounds = { "forest", "city", "blue", "bigcity" };
         for (int n = 1; n <= 4; n++) {
             Start("is" + n + "=1");
-            string[] expected = new[] { "set1", "set2", "set3", "set4" }.Where(set => set != "set" + n)
-                .Concat(new[] { "conf" + n, backgrounds[n - 1] }).OrderBy(name => name).ToArray();
-            Assert.Equal(expected, Shown().Select(shown => shown.Split(' ')[0])
-                .Where(name => name.StartsWith("set") || name.StartsWith("conf") || backgrounds.Contains(name)).OrderBy(name => name));
+            for (int i = 1; i <= 4; i++) {
+                Assert.Equal(i != n, scene.Find("set" + i).activeSelf);
+                Assert.Equal(i == n, scene.Find("conf" + i).activeSelf);
+                Assert.Equal(i == n, scene.Find(backgrounds[i - 1]).activeSelf);
+            }
         }
     }
 

@@ -40,8 +40,6 @@ public abstract class Play {
         return Shown().Where(shown => shown.EndsWith(" 19)")).ToArray();
     }
 
-    protected static readonly string[] kinds = { "gtx1060", "gtx1080", "asic", "new_card" };
-
     protected static string[] Slots(string value) {
         return Enumerable.Range(1, 8).Select(n => "zan" + n + "=" + value).ToArray();
     }
