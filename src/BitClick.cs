@@ -327,9 +327,11 @@ public class BitClick : MonoBehaviour {
 
 
 
-        // Only slot 1's old object is destroyed before re-instantiating; other slots are left to
-        // the per-frame cleanup in Update.
-        Destroy(card[1]);
+        // Every slot's old object is destroyed before re-instantiating, so a reload leaves one card
+        // per filled slot.
+        foreach (GameObject old in card) {
+            Destroy(old);
+        }
 
         // Slots 1–4 form the top row at y = -1.05 and slots 5–8 the bottom row at y = -2.15, with
         // x stepping by 1.1 from -1.1 to 2.2.

@@ -68,6 +68,10 @@ public class JobTests : Play {
             Start(Slots("1." + (kind + 1)));
             Assert.Equal(places.Select(place => kinds[kind] + " " + place), Cards());
         }
+        PlayerPrefs.SetFloat("zan1", 1.1f);
+        PlayerPrefs.SetFloat("call", 1);
+        scene.Wait(1);
+        Assert.Equal(places.Select((place, slot) => (slot == 0 ? "gtx1060 " : "new_card ") + place), Cards());
         for (int n = 1; n <= 8; n++) {
             PlayerPrefs.SetFloat("zan" + n, 0);
         }
